@@ -2,6 +2,13 @@ using System;
 using System.Runtime.InteropServices;
 namespace Welvezo
 {
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+    struct String_Struct
+    {
+        [MarshalAs(UnmanagedType.LPWStr)]
+        public string Value;
+    }
+
     class CSAPPDLL
     {
         internal static void throwAndReleaseError(UIntPtr streamHandle)

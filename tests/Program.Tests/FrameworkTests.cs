@@ -1,0 +1,11 @@
+using Welvezo;
+using Xunit;
+
+public class FrameworkTests
+{
+    [Fact]
+    public void GetFrameworksDescribesTheRuntime()
+    {
+        Assert.Contains("Mono", MacroLoader.getFrameworks());
+    }
+}
