@@ -383,12 +383,12 @@ namespace Welvezo
                             try
                             {
                                 MacroInfo info = new MacroInfo();
-                                info.AssemblyPath = di.FullName;
+                                info.AssemblyPath = (di != null) ? di.FullName : "<USER>";
                                 info.TypeName = type.Name;
                                 info.Type = MacroType.Formatter;
                                 info.FullTypeName = type.FullName;
                                 info.Formatter = (WelvezoFormatter)System.Activator.CreateInstance(type);
-                                info.SourceFiles = GetSourceFiles(_Dir);
+                                info.SourceFiles = (_Dir!=null)? GetSourceFiles(_Dir) : new String[0];
                                 macros.Add(info);
                                 continue;
 
@@ -405,12 +405,12 @@ namespace Welvezo
                             try
                             {
                                 MacroInfo info = new MacroInfo();
-                                info.AssemblyPath = di.FullName ;
+                                info.AssemblyPath = (di != null) ? di.FullName : "<USER>";
                                 info.TypeName = type.Name;
                                 info.Type = MacroType.ViewExtension;
                                 info.FullTypeName = type.FullName;
                                 info.Extender= (ViewExtender)System.Activator.CreateInstance(type);
-                                info.SourceFiles = GetSourceFiles(_Dir);
+                                info.SourceFiles = (_Dir!=null)? GetSourceFiles(_Dir) : new String[0];
                                 macros.Add(info);
 
 
