@@ -117,7 +117,7 @@ namespace Welvezo
             ret = CSAPPDLL.MarshalTest_EnumRetFunction(_Handle);
             CSAPPDLL.throwAndReleaseError(ret);
             GraphType returnValue;
-            returnValue = (GraphType)(int)(uint)ret;
+            returnValue = (GraphType)CSAPPDLL.readInt(ret);
             CSAPPDLL.releaseStream(ret);
             return returnValue;
         }

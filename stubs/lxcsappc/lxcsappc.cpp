@@ -9,6 +9,7 @@
 // - Real: macro output and log file, views over a file's lines (0-based line numbers) with find,
 //   settings Push/Pop, file writers, marshal tests, IsMatch, version, ticks, time strings, ShowGraph.
 //   Every other function answers true with no results.
+#include <algorithm>
 #include <cctype>
 #include <chrono>
 #include <cstdint>
@@ -85,13 +86,14 @@ struct Obj {
     bool unicode = false, open = false;  // file writer
 };
 using P = std::shared_ptr<Obj>;
+static P make(const char* kind) { P o = std::make_shared<Obj>(); o->kind = kind; return o; }
 
 // Never destroyed: finalizers may still call Release_... while the process ends.
 struct State {
     std::recursive_mutex mtx;
     std::map<H, P> objs;
     H last = 0x100;
-    P app = std::make_shared<Obj>(Obj{"Application"}), settings = std::make_shared<Obj>(Obj{"Settings"}), active;
+    P app = make("Application"), settings = make("Settings"), active;
     std::vector<P> views;
     Str output;
     std::string logPath;
@@ -190,7 +192,7 @@ FN1(Application, Open) {
         if (!second && v->path == path) { st.active = v; out.v.push_back(I(handleOf(v))); return; }
     bool exists = std::filesystem::is_regular_file(path);
     if (!exists && mustExist) fail("File not found: " + path);
-    auto v = std::make_shared<Obj>(Obj{"View"});
+    auto v = make("View");
     v->path = path;
     if (exists) {
         std::istringstream text(readText(path));
@@ -210,7 +212,7 @@ FN1(Application, IsOpen) { out.v.push_back(I(viewByPath(u8(in.str())) != nullptr
 FN1(Application, GetViewByPath) { out.v.push_back(I(handleOf(viewByPath(u8(in.str()))))); }
 FN0(Application, CloseAll) { st.views.clear(); st.active = nullptr; }
 FN0(View, Close) {
-    for (size_t i = 0; i < st.views.size(); ++i) if (st.views[i].get() == &o) st.views.erase(st.views.begin() + i);
+    st.views.erase(std::remove_if(st.views.begin(), st.views.end(), [&](const P& v) { return v.get() == &o; }), st.views.end());
     if (st.active.get() == &o) st.active = st.views.empty() ? nullptr : st.views.back();
 }
 
@@ -234,8 +236,8 @@ FN0(Application, getDateString) { timeString(out, "%Y-%m-%d"); }
 FN0(Application, getTimeDateString) { timeString(out, "%Y-%m-%d %H:%M:%S"); }
 FN0(Application, getSixtyFour) { out.v.push_back(I(sizeof(void*) == 8)); }
 FN0(Application, getSettings) { out.v.push_back(I(handleOf(st.settings))); }
-FN0(Application, CreateFileWriter) { out.v.push_back(I(handleOf(std::make_shared<Obj>(Obj{"FileWriter"})))); }
-FN0(Application, CreateMarshalTest) { out.v.push_back(I(handleOf(std::make_shared<Obj>(Obj{"MarshalTest"})))); }
+FN0(Application, CreateFileWriter) { out.v.push_back(I(handleOf(make("FileWriter")))); }
+FN0(Application, CreateMarshalTest) { out.v.push_back(I(handleOf(make("MarshalTest")))); }
 
 // View
 static const std::string& lineAt(Obj& v, int64_t line) {
@@ -328,19 +330,10 @@ PROP(View, SyncLock) PROP(View, QuickHighlightString)
 PROP(FileWriter, Paused)
 PROP(Settings, FindBlockSize) PROP(Settings, FindBlockCount) PROP(Settings, FindBlockDivider)
 PROP(Settings, MaxFindMatchCount) PROP(Settings, BufferSize) PROP(Settings, UpdateInterval)
-PROP(Settings, StandardBackgroundColor) PROP(Settings, StandardForegroundColor)
-PROP(Settings, ExactLineForegroundColor) PROP(Settings, ExactLineBackgroundColor)
-PROP(Settings, FindMatchForegroundColor) PROP(Settings, FindMatchBackgroundColor)
-PROP(Settings, CurrentLineForegroundColor) PROP(Settings, CurrentLineBackgroundColor)
-PROP(Settings, EstimatedLineForegroundColor) PROP(Settings, EstimatedLineBackgroundColor)
-PROP(Settings, DeltaTimeForegroundColor) PROP(Settings, DeltaTimeBackgroundColor)
-PROP(Settings, OutputGoodForegroundColor) PROP(Settings, OutputGoodBackgroundColor)
-PROP(Settings, OutputWarningForegroundColor) PROP(Settings, OutputWarningBackgroundColor)
-PROP(Settings, OutputErrorForegroundColor) PROP(Settings, OutputErrorBackgroundColor)
-PROP(Settings, SelectionForegroundColor) PROP(Settings, SelectionBackgroundColor)
+#define COLORS(P) PROP(Settings, P##ForegroundColor) PROP(Settings, P##BackgroundColor)
+COLORS(Standard) COLORS(ExactLine) COLORS(FindMatch) COLORS(CurrentLine) COLORS(EstimatedLine) COLORS(DeltaTime)
+COLORS(OutputGood) COLORS(OutputWarning) COLORS(OutputError) COLORS(Selection) COLORS(OutputStandard) COLORS(Highlight)
 PROP(Settings, FindMarkupColor) PROP(Settings, BookmarkMarkupColor)
-PROP(Settings, OutputStandardForegroundColor) PROP(Settings, OutputStandardBackgroundColor)
-PROP(Settings, HighlightForegroundColor) PROP(Settings, HighlightBackgroundColor)
 PROP(Settings, StoreLineInfos) PROP(Settings, ThreadSplitBufferSize) PROP(Settings, LineThreads)
 PROP(Settings, DumpOutputToStdout) PROP(Settings, TailOpen) PROP(Settings, ReloadFilters) PROP(Settings, DetectPatterns)
 
