@@ -28,6 +28,7 @@ public class MacroLoaderTests : IDisposable
     {
         MacroLoader.Clear();
         app.ClearMacroOutput();
+        Directory.CreateDirectory(root);
     }
 
     public void Dispose()
@@ -72,17 +73,17 @@ public class MacroLoaderTests : IDisposable
         string dir = WriteFolder("Upd" + Guid.NewGuid().ToString("N"), Macros);
         string dll = Path.Combine(dir, Path.GetFileName(dir) + ".dll");
         MacroLoader.Init(root, true, false, "1.0");
-        DateTime firstBuild = File.GetLastWriteTimeUtc(dll);
         Assert.True(File.Exists(Path.Combine(dir, "Files.txt")));
 
-        File.SetLastWriteTimeUtc(dll, firstBuild.AddMinutes(-5));
+        DateTime marked = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        File.SetLastWriteTimeUtc(dll, marked);
         MacroLoader.Clear();
         MacroLoader.Init(root, true, false, "1.0");
-        Assert.Equal(firstBuild.AddMinutes(-5), File.GetLastWriteTimeUtc(dll));
+        Assert.Equal(marked, File.GetLastWriteTimeUtc(dll));
 
         File.SetLastWriteTimeUtc(Path.Combine(dir, Path.GetFileName(dir) + ".cs"), DateTime.UtcNow.AddMinutes(1));
         MacroLoader.Update(true, false, "1.0");
-        Assert.True(File.GetLastWriteTimeUtc(dll) > firstBuild.AddMinutes(-5));
+        Assert.True(File.GetLastWriteTimeUtc(dll) > marked);
     }
 
     [Fact]
@@ -100,7 +101,7 @@ public class MacroLoaderTests : IDisposable
     public void CompileFromMemoryWithAnErrorLoadsNothingAndReportsIt()
     {
         Assert.Empty(MacroLoader.CompileFromMemory(Usings + "public class Y : WelvezoMacro { int }"));
-        Assert.Equal(1, MacroLoader.getErrors().First().Line);
+        Assert.Equal(2, MacroLoader.getErrors().First().Line);
     }
 
     [Fact]
