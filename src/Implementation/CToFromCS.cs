@@ -28,9 +28,9 @@ namespace Mops
         }
         internal static Color ColorFromRgb(uint rgb)
         {
-            byte red = (byte)(rgb >> (0x10));
+            byte red = (byte)(rgb);
             byte green = (byte)(rgb >> 8);
-            byte blue = (byte)(rgb);
+            byte blue = (byte)(rgb >> (0x10));
             return Color.FromArgb(0, red, green, blue);
         }
     }

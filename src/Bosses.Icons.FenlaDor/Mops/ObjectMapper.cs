@@ -66,6 +66,7 @@ public class ObjectMapper
                 case ClassType.CalendarEntry:
                     returnObj = new CSCalendarEntry(handle);
                     break;
+                case ClassType.ExtraAvailability:
                 case ClassType.DailyAvailability:
                     returnObj = new CSDailyAvailability(handle);
                     break;
@@ -83,6 +84,15 @@ public class ObjectMapper
                     break;
                 case ClassType.Issue:
                     returnObj = new CSIssue(handle);
+                    break;
+                case ClassType.Configuration:
+                    returnObj = new CSConfiguration(handle);
+                    break;
+                case ClassType.FileInclude:
+                    returnObj = new CSFileInclude(handle);
+                    break;
+                case ClassType.StoredObject:
+                    returnObj = new CSStoredObject(handle);
                     break;
                 case ClassType.Collection:
                     returnObj = new CSCollection(handle);
