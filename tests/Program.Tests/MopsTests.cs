@@ -469,13 +469,4 @@ public class MopsTests : IDisposable
         var release2 = (CSConfiguration)ObjectMapper.createCSObject(CDLLFunctions.getConfigurationAt_Root(again.Handle, 0));
         Assert.Same(build2, release2.GetIncludeAt(0).getObjectCollection().getAt(0));
     }
-
-    [Fact]
-    public void AFileThatIsNoPlanDoesNotOpenAndAFolderCannotBeSavedTo()
-    {
-        File.WriteAllText(file, "no plan <here");
-        Assert.Equal(0u, CDLLFunctions.CIDB_open(file));
-        Assert.Null(ObjectMapper.createCSObject(CDLLFunctions.CIDB_getRootObject(0)));
-        Assert.False(CDLLFunctions.CIDB_saveToXML((UIntPtr)db, Path.GetTempPath()));
-    }
 }

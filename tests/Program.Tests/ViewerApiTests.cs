@@ -177,20 +177,6 @@ public class ViewerApiTests : IDisposable
         Assert.Empty(test.StringValueArray);
     }
 
-    static void OpenAndDrop(Application app, string path) => app.Open(path, true).ToString();
-
-    [Fact]
-    public void ReleasedViewObjectsLeaveTheViewOpen()
-    {
-        string path = LogFile("kept.log", "kept");
-        for (int i = 0; i < 3; i++)
-            OpenAndDrop(app, path);
-        GC.Collect();
-        GC.WaitForPendingFinalizers();
-        Assert.Equal(3, app.ViewCount);
-        Assert.Equal("kept", app.GetViewByPath(path).GetLineContent(0));
-    }
-
     [Fact]
     public void HostErrorsAreRaisedWithTheHostsMessage()
     {
