@@ -578,7 +578,9 @@ namespace Welvezo
                     CSAPPDLL.writeBool(SP, true);
                     CSAPPDLL.writeUIntPtr(SP, value.Handle);
                 }
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Application_setActiveView(_Handle,SP));
+                UIntPtr h = CSAPPDLL.Application_setActiveView(_Handle,SP);
+                CSAPPDLL.throwAndReleaseError(h);
+                CSAPPDLL.releaseStream(h);
             }
         }
         public String TimeString {
@@ -619,7 +621,9 @@ namespace Welvezo
             set {
                 UIntPtr SP=CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(SP, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Application_setDisablePaint(_Handle,SP));
+                UIntPtr h = CSAPPDLL.Application_setDisablePaint(_Handle,SP);
+                CSAPPDLL.throwAndReleaseError(h);
+                CSAPPDLL.releaseStream(h);
             }
         }
         public Settings Settings {
@@ -642,7 +646,9 @@ namespace Welvezo
             set {
                 UIntPtr SP=CSAPPDLL.createStream();
                 CSAPPDLL.writeString(SP, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Application_setClipboard(_Handle,SP));
+                UIntPtr h = CSAPPDLL.Application_setClipboard(_Handle,SP);
+                CSAPPDLL.throwAndReleaseError(h);
+                CSAPPDLL.releaseStream(h);
             }
         }
         public int ReturnValue {
@@ -656,7 +662,9 @@ namespace Welvezo
             set {
                 UIntPtr SP=CSAPPDLL.createStream();
                 CSAPPDLL.writeInt(SP, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Application_setReturnValue(_Handle,SP));
+                UIntPtr h = CSAPPDLL.Application_setReturnValue(_Handle,SP);
+                CSAPPDLL.throwAndReleaseError(h);
+                CSAPPDLL.releaseStream(h);
             }
         }
         public int ViewCount {
@@ -688,7 +696,9 @@ namespace Welvezo
             set {
                 UIntPtr SP=CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(SP, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Application_setAutomationLogging(_Handle,SP));
+                UIntPtr h = CSAPPDLL.Application_setAutomationLogging(_Handle,SP);
+                CSAPPDLL.throwAndReleaseError(h);
+                CSAPPDLL.releaseStream(h);
             }
         }
         public String Version {
@@ -720,7 +730,9 @@ namespace Welvezo
             set {
                 UIntPtr SP = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(SP, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Application_setDisableMessageBoxes(_Handle, SP));
+                UIntPtr h = CSAPPDLL.Application_setDisableMessageBoxes(_Handle, SP);
+                CSAPPDLL.throwAndReleaseError(h);
+                CSAPPDLL.releaseStream(h);
             }
         }
         public int FindInFileMatches {

@@ -738,7 +738,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeLong(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.View_setCurrentLine(this._Handle, stream));
+                nuint stream1 = CSAPPDLL.View_setCurrentLine(this._Handle, stream);
+                CSAPPDLL.throwAndReleaseError(stream1);
+                CSAPPDLL.releaseStream(stream1);
             }
         }
 
@@ -792,7 +794,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.View_setDeleteOnClose(this._Handle, stream));
+                nuint stream1 = CSAPPDLL.View_setDeleteOnClose(this._Handle, stream);
+                CSAPPDLL.throwAndReleaseError(stream1);
+                CSAPPDLL.releaseStream(stream1);
             }
         }
 
@@ -918,7 +922,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeString(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.View_setFilter(this._Handle, stream));
+                nuint stream1 = CSAPPDLL.View_setFilter(this._Handle, stream);
+                CSAPPDLL.throwAndReleaseError(stream1);
+                CSAPPDLL.releaseStream(stream1);
             }
         }
 
@@ -936,7 +942,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeString(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.View_setHighlighting(this._Handle, stream));
+                nuint stream1 = CSAPPDLL.View_setHighlighting(this._Handle, stream);
+                CSAPPDLL.throwAndReleaseError(stream1);
+                CSAPPDLL.releaseStream(stream1);
             }
         }
 
@@ -990,7 +998,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeLong(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.View_setScrollOffset(this._Handle, stream));
+                nuint stream1 = CSAPPDLL.View_setScrollOffset(this._Handle, stream);
+                CSAPPDLL.throwAndReleaseError(stream1);
+                CSAPPDLL.releaseStream(stream1);
             }
         }
 
@@ -1032,7 +1042,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.View_setSyncLock(this._Handle, stream));
+                nuint stream1 = CSAPPDLL.View_setSyncLock(this._Handle, stream);
+                CSAPPDLL.throwAndReleaseError(stream1);
+                CSAPPDLL.releaseStream(stream1);
             }
         }
 
@@ -1074,7 +1086,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeString(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.View_setQuickHighlightString(this._Handle, stream));
+                nuint stream1 = CSAPPDLL.View_setQuickHighlightString(this._Handle, stream);
+                CSAPPDLL.throwAndReleaseError(stream1);
+                CSAPPDLL.releaseStream(stream1);
             }
         }
 

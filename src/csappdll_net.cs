@@ -103,7 +103,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.FileWriter_setPaused(_Handle, stream));
+                nuint handle = CSAPPDLL.FileWriter_setPaused(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public string Path
@@ -175,7 +177,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setFindBlockSize(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setFindBlockSize(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint FindBlockCount
@@ -192,7 +196,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setFindBlockCount(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setFindBlockCount(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint FindBlockDivider
@@ -209,7 +215,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setFindBlockDivider(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setFindBlockDivider(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint MaxFindMatchCount
@@ -226,7 +234,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setMaxFindMatchCount(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setMaxFindMatchCount(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint BufferSize
@@ -243,7 +253,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setBufferSize(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setBufferSize(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint UpdateInterval
@@ -260,7 +272,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setUpdateInterval(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setUpdateInterval(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint StandardBackgroundColor
@@ -277,7 +291,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setStandardBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setStandardBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint StandardForegroundColor
@@ -294,7 +310,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setStandardForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setStandardForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint ExactLineForegroundColor
@@ -311,7 +329,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setExactLineForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setExactLineForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint ExactLineBackgroundColor
@@ -328,7 +348,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setExactLineBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setExactLineBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint FindMatchForegroundColor
@@ -345,7 +367,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setFindMatchForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setFindMatchForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint FindMatchBackgroundColor
@@ -362,7 +386,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setFindMatchBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setFindMatchBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint CurrentLineForegroundColor
@@ -379,7 +405,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setCurrentLineForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setCurrentLineForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint CurrentLineBackgroundColor
@@ -396,7 +424,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setCurrentLineBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setCurrentLineBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint EstimatedLineForegroundColor
@@ -413,7 +443,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setEstimatedLineForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setEstimatedLineForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint EstimatedLineBackgroundColor
@@ -430,7 +462,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setEstimatedLineBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setEstimatedLineBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint DeltaTimeForegroundColor
@@ -447,7 +481,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setDeltaTimeForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setDeltaTimeForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint DeltaTimeBackgroundColor
@@ -464,7 +500,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setDeltaTimeBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setDeltaTimeBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint OutputGoodForegroundColor
@@ -481,7 +519,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setOutputGoodForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setOutputGoodForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint OutputGoodBackgroundColor
@@ -498,7 +538,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setOutputGoodBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setOutputGoodBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint OutputWarningForegroundColor
@@ -515,7 +557,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setOutputWarningForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setOutputWarningForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint OutputWarningBackgroundColor
@@ -532,7 +576,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setOutputWarningBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setOutputWarningBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint OutputErrorForegroundColor
@@ -549,7 +595,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setOutputErrorForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setOutputErrorForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint OutputErrorBackgroundColor
@@ -566,7 +614,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setOutputErrorBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setOutputErrorBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint SelectionForegroundColor
@@ -583,7 +633,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setSelectionForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setSelectionForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint SelectionBackgroundColor
@@ -600,7 +652,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setSelectionBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setSelectionBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint FindMarkupColor
@@ -617,7 +671,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setFindMarkupColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setFindMarkupColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint BookmarkMarkupColor
@@ -634,7 +690,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setBookmarkMarkupColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setBookmarkMarkupColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint OutputStandardForegroundColor
@@ -651,7 +709,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setOutputStandardForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setOutputStandardForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint OutputStandardBackgroundColor
@@ -668,7 +728,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setOutputStandardBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setOutputStandardBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint HighlightForegroundColor
@@ -685,7 +747,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setHighlightForegroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setHighlightForegroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint HighlightBackgroundColor
@@ -702,7 +766,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setHighlightBackgroundColor(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setHighlightBackgroundColor(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public bool StoreLineInfos
@@ -719,7 +785,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setStoreLineInfos(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setStoreLineInfos(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint ThreadSplitBufferSize
@@ -736,7 +804,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setThreadSplitBufferSize(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setThreadSplitBufferSize(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public uint LineThreads
@@ -753,7 +823,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setLineThreads(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setLineThreads(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public bool DumpOutputToStdout
@@ -770,7 +842,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setDumpOutputToStdout(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setDumpOutputToStdout(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public bool TailOpen
@@ -787,7 +861,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setTailOpen(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setTailOpen(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public bool ReloadFilters
@@ -804,7 +880,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setReloadFilters(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setReloadFilters(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public bool DetectPatterns
@@ -821,7 +899,9 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                CSAPPDLL.throwAndReleaseError(CSAPPDLL.Settings_setDetectPatterns(_Handle, stream));
+                nuint handle = CSAPPDLL.Settings_setDetectPatterns(_Handle, stream);
+                CSAPPDLL.throwAndReleaseError(handle);
+                CSAPPDLL.releaseStream(handle);
             }
         }
         public nuint Handle { get { return _Handle; } }

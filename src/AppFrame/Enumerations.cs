@@ -65,7 +65,7 @@ namespace Welvezo
         /// When a content string should be converted to a formatted string.
         /// This event can be used for primary match formatting.
         /// </summary>
-        LineFormat = 2
+        LineFormat = 4
     }
 
     /// <summary>

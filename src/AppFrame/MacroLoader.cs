@@ -220,7 +220,7 @@ namespace Welvezo
             {
                 Dictionary<string, bool> dirs = new Dictionary<string, bool>();
 
-                DirectoryInfo[] subDirs = _Dir.GetDirectories();
+                List<DirectoryInfo> subDirs = GetSourceDirectories(_Dir.FullName, true);
                 foreach (DirectoryInfo subDir in subDirs)
                 {
                     dirs[subDir.FullName] = true;
@@ -230,6 +230,11 @@ namespace Welvezo
                         new MacroCollection(subDir, MacroDomain, loadSamples, createDebugInfo, versionString);
                     }
                 }
+                foreach (string gone in LoadedCollections.Keys.Where(key => LoadedCollections[key]._Dir != null && !dirs.ContainsKey(key)).ToList())
+                    LoadedCollections.Remove(gone);
+                Formatters.Clear();
+                Extenders.Clear();
+                FlatLoadedMacros = new List<MacroInfo>(getMacros(_Dir, loadSamples));
             }
         }
 
@@ -345,6 +350,9 @@ namespace Welvezo
 
             Dictionary<string, MacroCollection> loadedCollections = new Dictionary<string, MacroCollection>();
 
+            FlatLoadedMacros.RemoveAll(mi => mi.AssemblyPath == "<USER>");
+            Formatters.RemoveAll(mi => mi.AssemblyPath == "<USER>");
+            Extenders.RemoveAll(mi => mi.AssemblyPath == "<USER>");
             LoadedCollections["<USER>"] = loadedCollections["<USER>"] =
                     new MacroCollection(code, MacroDomain);
 

@@ -105,8 +105,7 @@ namespace Welvezo
             {
                 CompilerResults cr = cs.CompileAssemblyFromSource(cp, code );
 
-                _Assembly = cr.CompiledAssembly;
-                if (cr.Errors.Count > 0)
+                if (cr.Errors.HasErrors)
                 {
                     _Errors = cr.Errors;
                     string[] errorStrings = getErrorStrings(cr);
@@ -118,6 +117,7 @@ namespace Welvezo
  
                     return false;
                 }
+                _Assembly = cr.CompiledAssembly;
                 return true;
             }
             catch
@@ -207,7 +207,7 @@ namespace Welvezo
             string[] fileNamesToCompile= filenames.ToArray();
             CompilerResults cr = cs.CompileAssemblyFromFile(cp, fileNamesToCompile);
 
-            if (cr.Errors.Count > 0)
+            if (cr.Errors.HasErrors)
             {
                 _Errors = cr.Errors;
                 string[] errorStrings = getErrorStrings(cr);

@@ -248,6 +248,7 @@ namespace Welvezo
 				CSAPPDLL.writeInt (stream, value);
 				UIntPtr ret=CSAPPDLL.MarshalTest_setIntValue(_Handle, stream);
 				CSAPPDLL.throwAndReleaseError(ret);
+				CSAPPDLL.releaseStream(ret);
 			}
 		}
 		
@@ -272,6 +273,7 @@ namespace Welvezo
 			    }
 				UIntPtr ret=CSAPPDLL.MarshalTest_setIntValueArray(_Handle, stream);
 				CSAPPDLL.throwAndReleaseError(ret);
+				CSAPPDLL.releaseStream(ret);
 			}
 		}
 
@@ -292,6 +294,7 @@ namespace Welvezo
                 CSAPPDLL.writeBool(stream, value);
                 nuint ret = CSAPPDLL.MarshalTest_setBoolValue(_Handle, stream);
                 CSAPPDLL.throwAndReleaseError(ret);
+                CSAPPDLL.releaseStream(ret);
             }
         }
 
@@ -316,6 +319,7 @@ namespace Welvezo
 			    }
 				UIntPtr ret=CSAPPDLL.MarshalTest_setBoolValueArray(_Handle, stream);
 				CSAPPDLL.throwAndReleaseError(ret);
+				CSAPPDLL.releaseStream(ret);
 			}
 		}
 
@@ -336,6 +340,7 @@ namespace Welvezo
                 CSAPPDLL.writeLong(stream, value);
                 nuint ret = CSAPPDLL.MarshalTest_setInt64Value(_Handle, stream);
                 CSAPPDLL.throwAndReleaseError(ret);
+                CSAPPDLL.releaseStream(ret);
             }
         }
 
@@ -362,6 +367,7 @@ namespace Welvezo
                 }
                 UIntPtr ret = CSAPPDLL.MarshalTest_setInt64ValueArray(_Handle, stream);
                 CSAPPDLL.throwAndReleaseError(ret);
+                CSAPPDLL.releaseStream(ret);
             }
         }
         
@@ -382,6 +388,7 @@ namespace Welvezo
 				CSAPPDLL.writeString (stream, value);
 				UIntPtr ret=CSAPPDLL.MarshalTest_setStringValue(_Handle, stream);
 				CSAPPDLL.throwAndReleaseError(ret);
+				CSAPPDLL.releaseStream(ret);
 			}
 		}
 
@@ -406,6 +413,7 @@ namespace Welvezo
 			    }
 				UIntPtr ret=CSAPPDLL.MarshalTest_setStringValueArray(_Handle, stream);
 				CSAPPDLL.throwAndReleaseError(ret);
+				CSAPPDLL.releaseStream(ret);
 			}
 		}
 
@@ -426,6 +434,7 @@ namespace Welvezo
                 CSAPPDLL.writeDouble(stream, value);
                 nuint ret = CSAPPDLL.MarshalTest_setDoubleValue(_Handle, stream);
                 CSAPPDLL.throwAndReleaseError(ret);
+                CSAPPDLL.releaseStream(ret);
             }
         }
 
@@ -452,6 +461,7 @@ namespace Welvezo
                 }
                 UIntPtr ret = CSAPPDLL.MarshalTest_setDoubleValueArray(_Handle, stream);
                 CSAPPDLL.throwAndReleaseError(ret);
+                CSAPPDLL.releaseStream(ret);
             }
         }
 
@@ -472,6 +482,7 @@ namespace Welvezo
                 CSAPPDLL.writeUInt(stream, value);
                 UIntPtr ret = CSAPPDLL.MarshalTest_setUIntValue(_Handle, stream);
                 CSAPPDLL.throwAndReleaseError(ret);
+                CSAPPDLL.releaseStream(ret);
             }
         }
 
@@ -498,6 +509,7 @@ namespace Welvezo
                 }
                 UIntPtr ret = CSAPPDLL.MarshalTest_setUIntValueArray(_Handle, stream);
                 CSAPPDLL.throwAndReleaseError(ret);
+                CSAPPDLL.releaseStream(ret);
             }
         }
 

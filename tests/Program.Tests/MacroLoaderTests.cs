@@ -20,6 +20,12 @@ public class MacroLoaderTests : IDisposable
         "  d._DisplayLine += (c, l) => new LineFormatInfo() { Content = l + \":\" + c };\n" +
         "  d._DisplayPopup += (c, l, w) => new[] { new LineFormatInfo() { Content = \"popup \" + c } }; } }\n" +
         "public class StarPattern : ViewExtender { }\n";
+    const string Warned = "public class Warned : WelvezoMacro { void F() { int unused; } }\n";
+
+    static string Say(string name, string text)
+    {
+        return Usings + "public class " + name + " : WelvezoMacro { public override void Execute(Application app) { app.WriteMessage(\"" + text + "\"); } }\n";
+    }
 
     readonly string root = Path.Combine(Path.GetTempPath(), "macros-" + Guid.NewGuid().ToString("N"));
     readonly Application app = new Application();
@@ -48,12 +54,12 @@ public class MacroLoaderTests : IDisposable
     [Fact]
     public void InitCompilesEachFolderAndReportsSyntaxErrorsWithFileAndLine()
     {
-        WriteFolder("Good" + Guid.NewGuid().ToString("N"), Macros);
+        WriteFolder("Good" + Guid.NewGuid().ToString("N"), Macros + Warned);
         string bad = WriteFolder("Bad" + Guid.NewGuid().ToString("N"), Usings + "public class X : WelvezoMacro {\n void F( }\n");
 
         MacroInfo[] loaded = MacroLoader.Init(root, true, false, "1.0");
 
-        Assert.Equal(new[] { "Boom", "Broken", "Hello", "LogMarker", "Split", "StarPattern" }, loaded.Select(m => m.TypeName).OrderBy(n => n));
+        Assert.Equal(new[] { "Boom", "Broken", "Hello", "LogMarker", "Split", "StarPattern", "Warned" }, loaded.Select(m => m.TypeName).OrderBy(n => n));
         Assert.Equal(MacroType.Formatter, loaded.Single(m => m.TypeName == "Split").Type);
         Assert.Equal(MacroType.ViewExtension, loaded.Single(m => m.TypeName == "LogMarker").Type);
         ErrorInfo error = MacroLoader.getErrors().First();
@@ -71,6 +77,7 @@ public class MacroLoaderTests : IDisposable
     public void UnchangedSourcesAreNotRecompiledAndUpdateRecompilesAChangedOne()
     {
         string dir = WriteFolder("Upd" + Guid.NewGuid().ToString("N"), Macros);
+        string gone = WriteFolder("Gone" + Guid.NewGuid().ToString("N"), Say("Gone", "gone folder"));
         string dll = Path.Combine(dir, Path.GetFileName(dir) + ".dll");
         MacroLoader.Init(root, true, false, "1.0");
         Assert.True(File.Exists(Path.Combine(dir, "Files.txt")));
@@ -81,17 +88,25 @@ public class MacroLoaderTests : IDisposable
         MacroLoader.Init(root, true, false, "1.0");
         Assert.Equal(marked, File.GetLastWriteTimeUtc(dll));
 
+        File.WriteAllText(Path.Combine(dir, Path.GetFileName(dir) + ".cs"), Say("Hello", "hello again"));
         File.SetLastWriteTimeUtc(Path.Combine(dir, Path.GetFileName(dir) + ".cs"), DateTime.UtcNow.AddMinutes(1));
+        WriteFolder("Add" + Guid.NewGuid().ToString("N"), Say("Added", "added folder"));
+        Directory.Delete(gone, true);
         MacroLoader.Update(true, false, "1.0");
         Assert.True(File.GetLastWriteTimeUtc(dll) > marked);
+
+        app.ClearMacroOutput();
+        foreach (string name in new[] { "Hello", "Added", "Gone" })
+            MacroLoader.ExecuteMacro(name, false);
+        Assert.Equal("hello again\nadded folder\n", app.MacroOutput);
     }
 
     [Fact]
     public void CompileFromMemoryLoadsMacrosFormattersAndExtenders()
     {
-        MacroInfo[] loaded = MacroLoader.CompileFromMemory(Macros);
+        MacroInfo[] loaded = MacroLoader.CompileFromMemory(Macros + Warned);
 
-        Assert.Equal(6, loaded.Length);
+        Assert.Equal(7, loaded.Length);
         Assert.All(loaded, m => Assert.Equal("<USER>", m.AssemblyPath));
         Assert.Equal(new[] { "a", "b" }, MacroLoader.runFormatter("Split", "a;b", 80).Select(l => l.Content));
         Assert.Equal("LogMarker", MacroLoader.getExtender("x.log").Name);
@@ -116,6 +131,11 @@ public class MacroLoaderTests : IDisposable
         Assert.Contains("hello from macro", output);
         Assert.Contains("Unhandled exception in macro Boom", output);
         Assert.Contains("macro failed", output);
+
+        MacroLoader.CompileFromMemory(Say("Hello", "hello again"));
+        app.ClearMacroOutput();
+        MacroLoader.ExecuteMacro("Hello", false);
+        Assert.Equal("hello again\n", app.MacroOutput);
     }
 
     [Fact]
@@ -142,6 +162,7 @@ public class MacroLoaderTests : IDisposable
         Assert.Contains("opened app.log", app.MacroOutput);
         Assert.Equal("7:text", dispatcher.TriggerDisplayLine("text", 7).Content);
         Assert.Equal("popup text", MacroLoader.firePopup(dispatcher, "text", 7, 80).Single().Content);
+        Assert.False((ViewEvents.Close | ViewEvents.LineFormat).HasFlag(ViewEvents.PopupFormatFormat));
     }
 
     [Fact]
