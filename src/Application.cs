@@ -578,9 +578,7 @@ namespace Welvezo
                     CSAPPDLL.writeBool(SP, true);
                     CSAPPDLL.writeUIntPtr(SP, value.Handle);
                 }
-                UIntPtr h = CSAPPDLL.Application_setActiveView(_Handle,SP);
-                CSAPPDLL.throwAndReleaseError(h);
-                CSAPPDLL.releaseStream(h);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Application_setActiveView(_Handle,SP));
             }
         }
         public String TimeString {
@@ -621,9 +619,7 @@ namespace Welvezo
             set {
                 UIntPtr SP=CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(SP, value);
-                UIntPtr h = CSAPPDLL.Application_setDisablePaint(_Handle,SP);
-                CSAPPDLL.throwAndReleaseError(h);
-                CSAPPDLL.releaseStream(h);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Application_setDisablePaint(_Handle,SP));
             }
         }
         public Settings Settings {
@@ -646,9 +642,7 @@ namespace Welvezo
             set {
                 UIntPtr SP=CSAPPDLL.createStream();
                 CSAPPDLL.writeString(SP, value);
-                UIntPtr h = CSAPPDLL.Application_setClipboard(_Handle,SP);
-                CSAPPDLL.throwAndReleaseError(h);
-                CSAPPDLL.releaseStream(h);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Application_setClipboard(_Handle,SP));
             }
         }
         public int ReturnValue {
@@ -662,9 +656,7 @@ namespace Welvezo
             set {
                 UIntPtr SP=CSAPPDLL.createStream();
                 CSAPPDLL.writeInt(SP, value);
-                UIntPtr h = CSAPPDLL.Application_setReturnValue(_Handle,SP);
-                CSAPPDLL.throwAndReleaseError(h);
-                CSAPPDLL.releaseStream(h);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Application_setReturnValue(_Handle,SP));
             }
         }
         public int ViewCount {
@@ -696,9 +688,7 @@ namespace Welvezo
             set {
                 UIntPtr SP=CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(SP, value);
-                UIntPtr h = CSAPPDLL.Application_setAutomationLogging(_Handle,SP);
-                CSAPPDLL.throwAndReleaseError(h);
-                CSAPPDLL.releaseStream(h);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Application_setAutomationLogging(_Handle,SP));
             }
         }
         public String Version {
@@ -730,9 +720,7 @@ namespace Welvezo
             set {
                 UIntPtr SP = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(SP, value);
-                UIntPtr h = CSAPPDLL.Application_setDisableMessageBoxes(_Handle, SP);
-                CSAPPDLL.throwAndReleaseError(h);
-                CSAPPDLL.releaseStream(h);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Application_setDisableMessageBoxes(_Handle, SP));
             }
         }
         public int FindInFileMatches {

@@ -738,9 +738,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeLong(stream, value);
-                nuint stream1 = CSAPPDLL.View_setCurrentLine(this._Handle, stream);
-                CSAPPDLL.throwAndReleaseError(stream1);
-                CSAPPDLL.releaseStream(stream1);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.View_setCurrentLine(this._Handle, stream));
             }
         }
 
@@ -794,9 +792,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                nuint stream1 = CSAPPDLL.View_setDeleteOnClose(this._Handle, stream);
-                CSAPPDLL.throwAndReleaseError(stream1);
-                CSAPPDLL.releaseStream(stream1);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.View_setDeleteOnClose(this._Handle, stream));
             }
         }
 
@@ -922,9 +918,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeString(stream, value);
-                nuint stream1 = CSAPPDLL.View_setFilter(this._Handle, stream);
-                CSAPPDLL.throwAndReleaseError(stream1);
-                CSAPPDLL.releaseStream(stream1);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.View_setFilter(this._Handle, stream));
             }
         }
 
@@ -942,9 +936,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeString(stream, value);
-                nuint stream1 = CSAPPDLL.View_setHighlighting(this._Handle, stream);
-                CSAPPDLL.throwAndReleaseError(stream1);
-                CSAPPDLL.releaseStream(stream1);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.View_setHighlighting(this._Handle, stream));
             }
         }
 
@@ -998,9 +990,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeLong(stream, value);
-                nuint stream1 = CSAPPDLL.View_setScrollOffset(this._Handle, stream);
-                CSAPPDLL.throwAndReleaseError(stream1);
-                CSAPPDLL.releaseStream(stream1);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.View_setScrollOffset(this._Handle, stream));
             }
         }
 
@@ -1042,9 +1032,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                nuint stream1 = CSAPPDLL.View_setSyncLock(this._Handle, stream);
-                CSAPPDLL.throwAndReleaseError(stream1);
-                CSAPPDLL.releaseStream(stream1);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.View_setSyncLock(this._Handle, stream));
             }
         }
 
@@ -1086,9 +1074,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeString(stream, value);
-                nuint stream1 = CSAPPDLL.View_setQuickHighlightString(this._Handle, stream);
-                CSAPPDLL.throwAndReleaseError(stream1);
-                CSAPPDLL.releaseStream(stream1);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.View_setQuickHighlightString(this._Handle, stream));
             }
         }
 

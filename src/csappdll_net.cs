@@ -103,9 +103,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                nuint handle = CSAPPDLL.FileWriter_setPaused(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.FileWriter_setPaused(_Handle, stream));
             }
         }
         public string Path
@@ -177,9 +175,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setFindBlockSize(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setFindBlockSize(_Handle, stream));
             }
         }
         public uint FindBlockCount
@@ -196,9 +192,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setFindBlockCount(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setFindBlockCount(_Handle, stream));
             }
         }
         public uint FindBlockDivider
@@ -215,9 +209,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setFindBlockDivider(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setFindBlockDivider(_Handle, stream));
             }
         }
         public uint MaxFindMatchCount
@@ -234,9 +226,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setMaxFindMatchCount(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setMaxFindMatchCount(_Handle, stream));
             }
         }
         public uint BufferSize
@@ -253,9 +243,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setBufferSize(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setBufferSize(_Handle, stream));
             }
         }
         public uint UpdateInterval
@@ -272,9 +260,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setUpdateInterval(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setUpdateInterval(_Handle, stream));
             }
         }
         public uint StandardBackgroundColor
@@ -291,9 +277,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setStandardBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setStandardBackgroundColor(_Handle, stream));
             }
         }
         public uint StandardForegroundColor
@@ -310,9 +294,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setStandardForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setStandardForegroundColor(_Handle, stream));
             }
         }
         public uint ExactLineForegroundColor
@@ -329,9 +311,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setExactLineForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setExactLineForegroundColor(_Handle, stream));
             }
         }
         public uint ExactLineBackgroundColor
@@ -348,9 +328,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setExactLineBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setExactLineBackgroundColor(_Handle, stream));
             }
         }
         public uint FindMatchForegroundColor
@@ -367,9 +345,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setFindMatchForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setFindMatchForegroundColor(_Handle, stream));
             }
         }
         public uint FindMatchBackgroundColor
@@ -386,9 +362,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setFindMatchBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setFindMatchBackgroundColor(_Handle, stream));
             }
         }
         public uint CurrentLineForegroundColor
@@ -405,9 +379,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setCurrentLineForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setCurrentLineForegroundColor(_Handle, stream));
             }
         }
         public uint CurrentLineBackgroundColor
@@ -424,9 +396,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setCurrentLineBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setCurrentLineBackgroundColor(_Handle, stream));
             }
         }
         public uint EstimatedLineForegroundColor
@@ -443,9 +413,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setEstimatedLineForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setEstimatedLineForegroundColor(_Handle, stream));
             }
         }
         public uint EstimatedLineBackgroundColor
@@ -462,9 +430,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setEstimatedLineBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setEstimatedLineBackgroundColor(_Handle, stream));
             }
         }
         public uint DeltaTimeForegroundColor
@@ -481,9 +447,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setDeltaTimeForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setDeltaTimeForegroundColor(_Handle, stream));
             }
         }
         public uint DeltaTimeBackgroundColor
@@ -500,9 +464,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setDeltaTimeBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setDeltaTimeBackgroundColor(_Handle, stream));
             }
         }
         public uint OutputGoodForegroundColor
@@ -519,9 +481,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setOutputGoodForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setOutputGoodForegroundColor(_Handle, stream));
             }
         }
         public uint OutputGoodBackgroundColor
@@ -538,9 +498,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setOutputGoodBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setOutputGoodBackgroundColor(_Handle, stream));
             }
         }
         public uint OutputWarningForegroundColor
@@ -557,9 +515,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setOutputWarningForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setOutputWarningForegroundColor(_Handle, stream));
             }
         }
         public uint OutputWarningBackgroundColor
@@ -576,9 +532,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setOutputWarningBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setOutputWarningBackgroundColor(_Handle, stream));
             }
         }
         public uint OutputErrorForegroundColor
@@ -595,9 +549,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setOutputErrorForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setOutputErrorForegroundColor(_Handle, stream));
             }
         }
         public uint OutputErrorBackgroundColor
@@ -614,9 +566,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setOutputErrorBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setOutputErrorBackgroundColor(_Handle, stream));
             }
         }
         public uint SelectionForegroundColor
@@ -633,9 +583,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setSelectionForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setSelectionForegroundColor(_Handle, stream));
             }
         }
         public uint SelectionBackgroundColor
@@ -652,9 +600,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setSelectionBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setSelectionBackgroundColor(_Handle, stream));
             }
         }
         public uint FindMarkupColor
@@ -671,9 +617,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setFindMarkupColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setFindMarkupColor(_Handle, stream));
             }
         }
         public uint BookmarkMarkupColor
@@ -690,9 +634,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setBookmarkMarkupColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setBookmarkMarkupColor(_Handle, stream));
             }
         }
         public uint OutputStandardForegroundColor
@@ -709,9 +651,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setOutputStandardForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setOutputStandardForegroundColor(_Handle, stream));
             }
         }
         public uint OutputStandardBackgroundColor
@@ -728,9 +668,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setOutputStandardBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setOutputStandardBackgroundColor(_Handle, stream));
             }
         }
         public uint HighlightForegroundColor
@@ -747,9 +685,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setHighlightForegroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setHighlightForegroundColor(_Handle, stream));
             }
         }
         public uint HighlightBackgroundColor
@@ -766,9 +702,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setHighlightBackgroundColor(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setHighlightBackgroundColor(_Handle, stream));
             }
         }
         public bool StoreLineInfos
@@ -785,9 +719,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                nuint handle = CSAPPDLL.Settings_setStoreLineInfos(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setStoreLineInfos(_Handle, stream));
             }
         }
         public uint ThreadSplitBufferSize
@@ -804,9 +736,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setThreadSplitBufferSize(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setThreadSplitBufferSize(_Handle, stream));
             }
         }
         public uint LineThreads
@@ -823,9 +753,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
-                nuint handle = CSAPPDLL.Settings_setLineThreads(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setLineThreads(_Handle, stream));
             }
         }
         public bool DumpOutputToStdout
@@ -842,9 +770,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                nuint handle = CSAPPDLL.Settings_setDumpOutputToStdout(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setDumpOutputToStdout(_Handle, stream));
             }
         }
         public bool TailOpen
@@ -861,9 +787,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                nuint handle = CSAPPDLL.Settings_setTailOpen(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setTailOpen(_Handle, stream));
             }
         }
         public bool ReloadFilters
@@ -880,9 +804,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                nuint handle = CSAPPDLL.Settings_setReloadFilters(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setReloadFilters(_Handle, stream));
             }
         }
         public bool DetectPatterns
@@ -899,9 +821,7 @@ namespace Welvezo
             {
                 nuint stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
-                nuint handle = CSAPPDLL.Settings_setDetectPatterns(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(handle);
-                CSAPPDLL.releaseStream(handle);
+                CSAPPDLL.throwOrRelease(CSAPPDLL.Settings_setDetectPatterns(_Handle, stream));
             }
         }
         public nuint Handle { get { return _Handle; } }

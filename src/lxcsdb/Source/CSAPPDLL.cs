@@ -20,6 +20,12 @@ namespace Welvezo
                 throw new Exception(error);
             }
         }
+        // For a call that answers no results: raises the host's error, else releases the answer.
+        internal static void throwOrRelease(UIntPtr streamHandle)
+        {
+            throwAndReleaseError(streamHandle);
+            releaseStream(streamHandle);
+        }
         internal static double[] readDoubleArray(UIntPtr streamHandle)
         {
             int arraySize = readInt(streamHandle);
