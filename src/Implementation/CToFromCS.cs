@@ -31,7 +31,7 @@ namespace Mops
             byte red = (byte)(rgb);
             byte green = (byte)(rgb >> 8);
             byte blue = (byte)(rgb >> (0x10));
-            return Color.FromArgb(0, red, green, blue);
+            return Color.FromArgb(255, red, green, blue);
         }
     }
 }

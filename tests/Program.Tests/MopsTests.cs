@@ -355,6 +355,7 @@ public class MopsTests : IDisposable
         Assert.Equal(0x563412u, CDLLFunctions.getTaskColor_Resource(ann.Handle));
         CDLLFunctions.setTaskColor_Resource(ann.Handle, 0x0000FF);
         Assert.Equal("255,0,0", Rgb(ann.TaskColor));
+        Assert.Equal(255, ann.TaskColor.A);
     }
 
     [Fact]

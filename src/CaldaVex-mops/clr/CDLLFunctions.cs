@@ -982,7 +982,7 @@ namespace Mops
 		public static extern void setFreeDays_Calendar( UIntPtr handle, UIntPtr FreeDaysHandle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
-		public static extern bool removeFreeDays_Calendar() ;
+		public static extern bool removeFreeDays_Calendar( UIntPtr handle ) ;
 
 
 		// ---------------------------------------------------------------------------
