@@ -247,8 +247,7 @@ namespace Welvezo
 				System.UIntPtr stream = CSAPPDLL.createStream();
 				CSAPPDLL.writeInt (stream, value);
 				UIntPtr ret=CSAPPDLL.MarshalTest_setIntValue(_Handle, stream);
-				CSAPPDLL.throwAndReleaseError(ret);
-				CSAPPDLL.releaseStream(ret);
+				CSAPPDLL.throwOrRelease(ret);
 			}
 		}
 		
@@ -272,8 +271,7 @@ namespace Welvezo
 				    foreach(int val in value) { CSAPPDLL.writeInt (stream, val); }
 			    }
 				UIntPtr ret=CSAPPDLL.MarshalTest_setIntValueArray(_Handle, stream);
-				CSAPPDLL.throwAndReleaseError(ret);
-				CSAPPDLL.releaseStream(ret);
+				CSAPPDLL.throwOrRelease(ret);
 			}
 		}
 
@@ -293,8 +291,7 @@ namespace Welvezo
                 System.UIntPtr stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeBool(stream, value);
                 nuint ret = CSAPPDLL.MarshalTest_setBoolValue(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(ret);
-                CSAPPDLL.releaseStream(ret);
+                CSAPPDLL.throwOrRelease(ret);
             }
         }
 
@@ -318,8 +315,7 @@ namespace Welvezo
 				    foreach(bool val in value) { CSAPPDLL.writeBool (stream, val); }
 			    }
 				UIntPtr ret=CSAPPDLL.MarshalTest_setBoolValueArray(_Handle, stream);
-				CSAPPDLL.throwAndReleaseError(ret);
-				CSAPPDLL.releaseStream(ret);
+				CSAPPDLL.throwOrRelease(ret);
 			}
 		}
 
@@ -339,8 +335,7 @@ namespace Welvezo
                 System.UIntPtr stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeLong(stream, value);
                 nuint ret = CSAPPDLL.MarshalTest_setInt64Value(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(ret);
-                CSAPPDLL.releaseStream(ret);
+                CSAPPDLL.throwOrRelease(ret);
             }
         }
 
@@ -366,8 +361,7 @@ namespace Welvezo
                     foreach (long val in value) { CSAPPDLL.writeLong(stream, val); }
                 }
                 UIntPtr ret = CSAPPDLL.MarshalTest_setInt64ValueArray(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(ret);
-                CSAPPDLL.releaseStream(ret);
+                CSAPPDLL.throwOrRelease(ret);
             }
         }
         
@@ -387,8 +381,7 @@ namespace Welvezo
 				System.UIntPtr stream = CSAPPDLL.createStream();
 				CSAPPDLL.writeString (stream, value);
 				UIntPtr ret=CSAPPDLL.MarshalTest_setStringValue(_Handle, stream);
-				CSAPPDLL.throwAndReleaseError(ret);
-				CSAPPDLL.releaseStream(ret);
+				CSAPPDLL.throwOrRelease(ret);
 			}
 		}
 
@@ -412,8 +405,7 @@ namespace Welvezo
 				    foreach(string val in value) { CSAPPDLL.writeString (stream, val); }
 			    }
 				UIntPtr ret=CSAPPDLL.MarshalTest_setStringValueArray(_Handle, stream);
-				CSAPPDLL.throwAndReleaseError(ret);
-				CSAPPDLL.releaseStream(ret);
+				CSAPPDLL.throwOrRelease(ret);
 			}
 		}
 
@@ -433,8 +425,7 @@ namespace Welvezo
                 System.UIntPtr stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeDouble(stream, value);
                 nuint ret = CSAPPDLL.MarshalTest_setDoubleValue(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(ret);
-                CSAPPDLL.releaseStream(ret);
+                CSAPPDLL.throwOrRelease(ret);
             }
         }
 
@@ -460,8 +451,7 @@ namespace Welvezo
                     foreach (double val in value) { CSAPPDLL.writeDouble(stream, val); }
                 }
                 UIntPtr ret = CSAPPDLL.MarshalTest_setDoubleValueArray(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(ret);
-                CSAPPDLL.releaseStream(ret);
+                CSAPPDLL.throwOrRelease(ret);
             }
         }
 
@@ -481,8 +471,7 @@ namespace Welvezo
                 System.UIntPtr stream = CSAPPDLL.createStream();
                 CSAPPDLL.writeUInt(stream, value);
                 UIntPtr ret = CSAPPDLL.MarshalTest_setUIntValue(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(ret);
-                CSAPPDLL.releaseStream(ret);
+                CSAPPDLL.throwOrRelease(ret);
             }
         }
 
@@ -508,8 +497,7 @@ namespace Welvezo
                     foreach (uint val in value) { CSAPPDLL.writeUInt(stream, val); }
                 }
                 UIntPtr ret = CSAPPDLL.MarshalTest_setUIntValueArray(_Handle, stream);
-                CSAPPDLL.throwAndReleaseError(ret);
-                CSAPPDLL.releaseStream(ret);
+                CSAPPDLL.throwOrRelease(ret);
             }
         }
 
