@@ -1,5 +1,5 @@
 // Stand-in for csdbc.dll, the native planning engine under the Mops classes (declarations:
-// src/CaldaVex-mops/clr/CDLLFunctions.cs; class types: enum ClassType in src/Projects/PlanningAPI/CSPlanningAPI.cs).
+// src/Mops/CDLLFunctions.cs; class types: enum ClassType in src/Projects/PlanningAPI/CSPlanningAPI.cs).
 // It exports what the Mops classes call, the CIDB_ entry points a caller needs to open, save and close a
 // database, and the root's configuration and stored-object functions.
 //
