@@ -23,7 +23,7 @@ namespace Welvezo
             CSAPPDLL.Release_View(this._Handle);
         }
 
-        internal static View CreateFromHandle(nuint handle) => handle != System.UIntPtr.Zero ? new View(handle) : (View)null;
+        internal static View CreateFromHandle(nuint handle) => handle != System.UIntPtr.Zero ? new View(handle) : null;
 
         public void Close()
         {

@@ -107,7 +107,7 @@ namespace Welvezo
         /// </summary>
         static List<MacroInfo> Extenders = new List<MacroInfo>();
 
-        static EventTest t = new EventTest();
+        static EventTest eventTest = new EventTest();
 
         /// <summary>
         /// Clear loaded content. No compile happening.

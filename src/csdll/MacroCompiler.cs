@@ -96,7 +96,6 @@ namespace Welvezo
             CompilerParameters cp = getCompileParameters(null);
 
 			CodeDomProvider cs = new CSharpCodeProvider();
-			cs.ToString();
             
 
             if (cs == null) 
@@ -201,7 +200,6 @@ namespace Welvezo
             }
 
             CodeDomProvider cs = new CSharpCodeProvider();
-            cs.ToString();
             if (cs == null) 
                 return false;
             string[] fileNamesToCompile= filenames.ToArray();
