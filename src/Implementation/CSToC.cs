@@ -9,10 +9,10 @@ namespace Mops
         {
             return (uint)(color.R + (color.G << 8) + (color.B << 16));
         }
-        internal static uint MinutesFromDateTime(DateTime ticks)
+        internal static uint MinutesFromDateTime(DateTime value)
         {
             DateTime epocheDate = new DateTime(1980, 1, 1);
-            return (uint)((ticks - epocheDate).TotalMinutes);
+            return (uint)((value - epocheDate).TotalMinutes);
         }
 
         internal static uint DaysFromDateTime(DateTime value)

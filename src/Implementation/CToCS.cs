@@ -30,7 +30,7 @@ namespace Mops
         {
             byte red = (byte)(rgb);
             byte green = (byte)(rgb >> 8);
-            byte blue = (byte)(rgb >> (0x10));
+            byte blue = (byte)(rgb >> 16);
             return Color.FromArgb(255, red, green, blue);
         }
     }

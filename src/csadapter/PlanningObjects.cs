@@ -68,7 +68,7 @@ namespace Mops
 	{
 		get
 		{
-			return (CSItem) _Items.getAt(index);
+			return _Items.getAt(index);
 		}
 	}
   };
@@ -86,17 +86,17 @@ namespace Mops
 
     private class CollectionEnumerator : System.Collections.IEnumerator
   {
-    CSCollection t;
+    CSCollection collection;
 
     int position = -1;
-    public CollectionEnumerator(CSCollection t)
+    public CollectionEnumerator(CSCollection collection)
     {
-        this.t = t;
+        this.collection = collection;
     }
 
     public bool MoveNext()
     {
-        if (t.getCount() != 0 && position < (t.getCount() - 1))
+        if (collection.getCount() != 0 && position < (collection.getCount() - 1))
         {
             position++;
             return true;
@@ -116,7 +116,7 @@ namespace Mops
     {
         get
         {
-            return t.getAt((UInt32)position);
+            return collection.getAt((UInt32)position);
         }
     }
     }
