@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using Mops;
 using Xunit;
 
-// Mops (jobs 12 to 19) as a caller uses it, over the csdbc stand-in (stubs/libcsdbc.so on LD_LIBRARY_PATH).
+// Mops as a caller uses it, over the csdbc stand-in (stubs/libcsdbc.so on LD_LIBRARY_PATH).
 public class MopsTests : IDisposable
 {
     private readonly string file = Path.Combine(Path.GetTempPath(), "mops-" + Guid.NewGuid() + ".xml");
@@ -57,7 +57,7 @@ public class MopsTests : IDisposable
     private static string Rgb(Color color) => $"{color.R},{color.G},{color.B}";
 
     [Fact]
-    public void Job12_OpensSavesAndReopensADatabaseWithItsContent()
+    public void OpensSavesAndReopensADatabaseWithItsContent()
     {
         root.CostUnit = "EUR";
         NewTask(root.CreateProjectRoot().CreateTask, "Design");
@@ -71,7 +71,7 @@ public class MopsTests : IDisposable
     }
 
     [Fact]
-    public void Job13_RootKeepsItsFieldsAndItsTwoSingletons()
+    public void RootKeepsItsFieldsAndItsTwoSingletons()
     {
         root.StartDay = new DateTime(2024, 1, 15);
         root.CostUnit = "EUR";
@@ -100,7 +100,7 @@ public class MopsTests : IDisposable
     }
 
     [Fact]
-    public void Job14_TasksKeepTheirPropertiesDeriveTheirValuesAndAreFoundRemovedAndEnumerated()
+    public void TasksKeepTheirPropertiesDeriveTheirValuesAndAreFoundRemovedAndEnumerated()
     {
         CSProjectRoot project = root.CreateProjectRoot();
         project.StartDay = new DateTime(2024, 3, 4);
@@ -142,7 +142,7 @@ public class MopsTests : IDisposable
     }
 
     [Fact]
-    public void Job15_TasksLinkToResourcesTasksSprintsAndIssues()
+    public void TasksLinkToResourcesTasksSprintsAndIssues()
     {
         CSResourceRoot resources = root.CreateResourceRoot();
         CSResource ann = resources.CreateResource();
@@ -196,7 +196,7 @@ public class MopsTests : IDisposable
     }
 
     [Fact]
-    public void Job16_ResourcesKeepTheirPropertiesAndCalendarReferences()
+    public void ResourcesKeepTheirPropertiesAndCalendarReferences()
     {
         CSResourceRoot resources = root.CreateResourceRoot();
         CSResource ann = resources.CreateResource();
@@ -237,7 +237,7 @@ public class MopsTests : IDisposable
     }
 
     [Fact]
-    public void Job17_CalendarsHoldAvailabilitiesExtraTimesAndFreeDays()
+    public void CalendarsHoldAvailabilitiesExtraTimesAndFreeDays()
     {
         CSResourceRoot resources = root.CreateResourceRoot();
         CSCalendar standard = resources.CreateCalendar();
@@ -272,7 +272,7 @@ public class MopsTests : IDisposable
     }
 
     [Fact]
-    public void Job18_ConfigurationsIncludesAndStoredObjectsAreReachedThroughTheRoot()
+    public void ConfigurationsIncludesAndStoredObjectsAreReachedThroughTheRoot()
     {
         UIntPtr rootHandle = root.Handle;
         var release = (CSConfiguration)ObjectMapper.createCSObject(CDLLFunctions.createConfiguration_Root(rootHandle));
@@ -302,7 +302,7 @@ public class MopsTests : IDisposable
     }
 
     [Fact]
-    public void Job19_ObjectsAnswerTheirBasicsAndKeepOneCSharpObjectPerHandle()
+    public void ObjectsAnswerTheirBasicsAndKeepOneCSharpObjectPerHandle()
     {
         CSProjectRoot project = root.CreateProjectRoot();
         CSTask build = NewTask(project.CreateTask, "Build");

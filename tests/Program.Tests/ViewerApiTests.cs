@@ -3,7 +3,7 @@ using System.IO;
 using Welvezo;
 using Xunit;
 
-// Jobs 6 to 10: a macro drives the viewer through Application, View, Settings, FileWriter and MarshalTest,
+// A macro drives the viewer through Application, View, Settings, FileWriter and MarshalTest,
 // here over the lxcsappc stand-in (stubs/lxcsappc), which keeps one application for the whole process.
 public class ViewerApiTests : IDisposable
 {
