@@ -199,8 +199,11 @@ namespace Welvezo
                     {
                         mi.Extender.Connect(null);
                     }
-                    catch (Exception)
+                    catch (Exception e)
                     {
+                        Application app = new Application();
+                        app.WriteMessage("Unhandled exception in macro " + mi.TypeName, MessageType.Error);
+                        app.WriteMessage(e.ToString(), MessageType.Error);
                     }
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
@@ -345,6 +348,8 @@ namespace Welvezo
         {
             AppDomainSetup ads = new AppDomainSetup();
             ads.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
+            if (MacroDomain != null)
+                AppDomain.Unload(MacroDomain);
             MacroDomain = AppDomain.CreateDomain("Macros", null, ads);
             MacroDomain.AssemblyResolve += ExtDom_AssemblyResolve;
 
@@ -401,6 +406,8 @@ namespace Welvezo
 
             AppDomainSetup ads = new AppDomainSetup();
             ads.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
+            if (MacroDomain != null)
+                AppDomain.Unload(MacroDomain);
             MacroDomain = AppDomain.CreateDomain("Macros", null, ads);
             MacroDomain.AssemblyResolve += ExtDom_AssemblyResolve;
 

@@ -369,8 +369,9 @@ namespace Welvezo
                                 continue;
 
                             }
-                            catch (System.Exception)
+                            catch (System.Exception e)
                             {
+                                addError(type.FullName + ": ", e);
                                 continue;
                             }
                         }
@@ -391,8 +392,9 @@ namespace Welvezo
                                 continue;
 
                             }
-                            catch (System.Exception)
+                            catch (System.Exception e)
                             {
+                                addError(type.FullName + ": ", e);
                                 continue;
                             }
                         }
@@ -413,18 +415,29 @@ namespace Welvezo
 
 
                             }
-                            catch (System.Exception)
+                            catch (System.Exception e)
                             {
+                                addError(type.FullName + ": ", e);
                             }
                         }
                     }
                     this._Macros = macros.ToArray();
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
                 this._Macros = new MacroInfo[0];
+                addError("", e);
             }
+        }
+        // Reports a failure to load the assembly or create one of its macros as the compile errors are reported.
+        private void addError(String text, System.Exception e)
+        {
+            CompilerError error = new CompilerError((_Dir != null) ? GetTargetFile(_Dir) : "<USER>", 0, 0, "", text + (e.InnerException ?? e).Message);
+            if (this._Errors == null)
+                this._Errors = new CompilerErrorCollection();
+            this._Errors.Add(error);
+            new Application().WriteMessage(error.FileName + " : error : " + error.ErrorText);
         }
         internal void unloadMacros()
         {

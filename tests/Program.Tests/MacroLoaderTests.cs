@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Welvezo;
 using Xunit;
 
@@ -90,10 +91,11 @@ public class MacroLoaderTests : IDisposable
 
         File.WriteAllText(Path.Combine(dir, Path.GetFileName(dir) + ".cs"), Say("Hello", "hello again"));
         File.SetLastWriteTimeUtc(Path.Combine(dir, Path.GetFileName(dir) + ".cs"), DateTime.UtcNow.AddMinutes(1));
-        WriteFolder("Add" + Guid.NewGuid().ToString("N"), Say("Added", "added folder"));
+        WriteFolder("Add" + Guid.NewGuid().ToString("N"), Say("Added", "added folder") + "public class Faulty : WelvezoMacro { public Faulty() { throw new Exception(\"ctor failed\"); } }");
         Directory.Delete(gone, true);
         MacroLoader.Update(true, false, "1.0");
         Assert.True(File.GetLastWriteTimeUtc(dll) > marked);
+        Assert.Contains(" : error : Faulty: ctor failed", app.MacroOutput);
 
         app.ClearMacroOutput();
         foreach (string name in new[] { "Hello", "Added", "Gone" })
@@ -117,6 +119,9 @@ public class MacroLoaderTests : IDisposable
     {
         Assert.Empty(MacroLoader.CompileFromMemory(Usings + "public class Y : WelvezoMacro { int }"));
         Assert.Equal(2, MacroLoader.getErrors().First().Line);
+
+        Assert.Empty(MacroLoader.CompileFromMemory(Usings + "public class Faulty : WelvezoMacro { public Faulty() { throw new Exception(\"ctor failed\"); } }"));
+        Assert.Equal("Faulty: ctor failed", MacroLoader.getErrors().Last().Message);
     }
 
     [Fact]
@@ -132,7 +137,9 @@ public class MacroLoaderTests : IDisposable
         Assert.Contains("Unhandled exception in macro Boom", output);
         Assert.Contains("macro failed", output);
 
+        AppDomain first = (AppDomain)typeof(MacroLoader).GetField("MacroDomain", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         MacroLoader.CompileFromMemory(Say("Hello", "hello again"));
+        Assert.ThrowsAny<SystemException>(() => first.FriendlyName);
         app.ClearMacroOutput();
         MacroLoader.ExecuteMacro("Hello", false);
         Assert.Equal("hello again\n", app.MacroOutput);
@@ -170,11 +177,14 @@ public class MacroLoaderTests : IDisposable
     {
         MacroLoader.CompileFromMemory(Usings +
             "public class Any : ViewExtender { public Any() { FilePattern = \"\"; }" +
-            " public override void Connect(ViewEventDispatcher d) { new Application().WriteMessage(\"connected \" + (d == null)); } }");
+            " public override void Connect(ViewEventDispatcher d) { new Application().WriteMessage(\"connected \" + (d == null)); } }\n" +
+            "public class Failing : ViewExtender { public Failing() { FilePattern = \"\"; } public override void Connect(ViewEventDispatcher d) { throw new Exception(\"connect failed\"); } }");
 
         MacroLoader.ConnectExtender("any.txt");
 
         Assert.Contains("connected True", app.MacroOutput);
+        Assert.Contains("Unhandled exception in macro Failing", app.MacroOutput);
+        Assert.Contains("connect failed", app.MacroOutput);
         Assert.Same(MacroLoader.getExtender("any.txt"), MacroLoader.getExtender("other.bin"));
     }
 
