@@ -279,6 +279,7 @@ namespace Mops
 		public static extern UIntPtr createTask_Task( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeTask_Task( UIntPtr handle, UIntPtr hTask ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -306,6 +307,7 @@ namespace Mops
 		public static extern UIntPtr createDependency_Task( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeDependency_Task( UIntPtr handle, UIntPtr hDependency ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -321,6 +323,7 @@ namespace Mops
 		public static extern UIntPtr createSprintAssign_Task( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeSprintAssign_Task( UIntPtr handle, UIntPtr hSprintAssign ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -336,6 +339,7 @@ namespace Mops
 		public static extern UIntPtr createIssue_Task( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeIssue_Task( UIntPtr handle, UIntPtr hIssue ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -425,6 +429,7 @@ namespace Mops
 		public static extern UIntPtr createTask_Resource( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeTask_Resource( UIntPtr handle, UIntPtr hTask ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -443,6 +448,7 @@ namespace Mops
 		public static extern UIntPtr createCalendarReference_Resource( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeCalendarReference_Resource( UIntPtr handle, UIntPtr hCalendarReference ) ;
 		
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -458,6 +464,7 @@ namespace Mops
 		public static extern UIntPtr createFreeDayEntry_FreeDaySet( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeFreeDayEntry_FreeDaySet( UIntPtr handle, UIntPtr hFreeDayEntry ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -482,6 +489,7 @@ namespace Mops
 		public static extern UIntPtr createCalendar_ResourceRoot( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeCalendar_ResourceRoot( UIntPtr handle, UIntPtr hCalendar ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -500,6 +508,7 @@ namespace Mops
 		public static extern UIntPtr createResource_ResourceRoot( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeResource_ResourceRoot( UIntPtr handle, UIntPtr hResource ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -518,6 +527,7 @@ namespace Mops
 		public static extern UIntPtr createFreeDaySet_ResourceRoot( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeFreeDaySet_ResourceRoot( UIntPtr handle, UIntPtr hFreeDaySet ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -667,6 +677,7 @@ namespace Mops
 		public static extern UIntPtr createConfiguration_Root( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeConfiguration_Root( UIntPtr handle, UIntPtr hConfiguration ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -685,6 +696,7 @@ namespace Mops
 		public static extern UIntPtr createStoredObject_Root( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeStoredObject_Root( UIntPtr handle, UIntPtr hStoredObject ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -737,6 +749,7 @@ namespace Mops
 		public static extern void addObject_FileInclude( UIntPtr handle, UIntPtr hObject ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeObject_FileInclude( UIntPtr handle, UIntPtr hObject ) ;
 
 
@@ -757,6 +770,7 @@ namespace Mops
 		public static extern UIntPtr createInclude_Configuration( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeInclude_Configuration( UIntPtr handle, UIntPtr hInclude ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -846,6 +860,7 @@ namespace Mops
 		public static extern UIntPtr createTask_ProjectRoot( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeTask_ProjectRoot( UIntPtr handle, UIntPtr hTask ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -958,6 +973,7 @@ namespace Mops
 		public static extern UIntPtr createAvailability_Calendar( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeAvailability_Calendar( UIntPtr handle, UIntPtr hAvailability ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -973,6 +989,7 @@ namespace Mops
 		public static extern UIntPtr createExtraTimes_Calendar( UIntPtr handle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeExtraTimes_Calendar( UIntPtr handle, UIntPtr hExtraTimes ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
@@ -982,6 +999,7 @@ namespace Mops
 		public static extern void setFreeDays_Calendar( UIntPtr handle, UIntPtr FreeDaysHandle ) ;
 
 		[DllImport("csdbc.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool removeFreeDays_Calendar( UIntPtr handle ) ;
 
 

@@ -418,7 +418,7 @@ X uint32_t getChildCheckState_Item(H h) { L; Obj* o = O(h); return o ? childChec
 #define SINGLE(P, C) X H get##P##_##C(H h) { L; return getRef(h, #P); } X H create##P##_##C(H h) { L; return createSingle(h, #P); } \
   X void remove##P##_##C(H h) { L; removeSingle(h, #P); }
 #define LIST(P, C) X uint32_t get##P##Count_##C(H h) { L; return count(seq(h, #P)); } X H get##P##At_##C(H h, uint32_t i) { L; return at(seq(h, #P), i); } \
-  X H get##P##Collection_##C(H h) { L; return collOf(h, #P); } X int32_t remove##P##_##C(H h, H c) { L; return drop(h, seq(h, #P), c); }
+  X H get##P##Collection_##C(H h) { L; return collOf(h, #P); } X bool remove##P##_##C(H h, H c) { L; return drop(h, seq(h, #P), c); }
 #define OWN(P, C) LIST(P, C) X H create##P##_##C(H h) { L; return create(h, #P); }
 #define FIND(P, C) OWN(P, C) X H find##P##_##C(H h, const char16_t* n) { L; return findIn(seq(h, #P), n); }
 #define CALC(T, P, E) X T get##P##_Task(H h) { L; return T(E); }
