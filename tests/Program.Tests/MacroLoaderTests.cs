@@ -22,6 +22,7 @@ public class MacroLoaderTests : IDisposable
         "  d._DisplayPopup += (c, l, w) => new[] { new LineFormatInfo() { Content = \"popup \" + c } }; } }\n" +
         "public class StarPattern : ViewExtender { }\n";
     const string Warned = "public class Warned : WelvezoMacro { void F() { int unused; } }\n";
+    const string Faulty = "public class Faulty : WelvezoMacro { public Faulty() { throw new Exception(\"ctor failed\"); } }";
 
     static string Say(string name, string text)
     {
@@ -91,7 +92,7 @@ public class MacroLoaderTests : IDisposable
 
         File.WriteAllText(Path.Combine(dir, Path.GetFileName(dir) + ".cs"), Say("Hello", "hello again"));
         File.SetLastWriteTimeUtc(Path.Combine(dir, Path.GetFileName(dir) + ".cs"), DateTime.UtcNow.AddMinutes(1));
-        WriteFolder("Add" + Guid.NewGuid().ToString("N"), Say("Added", "added folder") + "public class Faulty : WelvezoMacro { public Faulty() { throw new Exception(\"ctor failed\"); } }");
+        WriteFolder("Add" + Guid.NewGuid().ToString("N"), Say("Added", "added folder") + Faulty);
         Directory.Delete(gone, true);
         MacroLoader.Update(true, false, "1.0");
         Assert.True(File.GetLastWriteTimeUtc(dll) > marked);
@@ -120,7 +121,7 @@ public class MacroLoaderTests : IDisposable
         Assert.Empty(MacroLoader.CompileFromMemory(Usings + "public class Y : WelvezoMacro { int }"));
         Assert.Equal(2, MacroLoader.getErrors().First().Line);
 
-        Assert.Empty(MacroLoader.CompileFromMemory(Usings + "public class Faulty : WelvezoMacro { public Faulty() { throw new Exception(\"ctor failed\"); } }"));
+        Assert.Empty(MacroLoader.CompileFromMemory(Usings + Faulty));
         Assert.Equal("Faulty: ctor failed", MacroLoader.getErrors().Last().Message);
     }
 
